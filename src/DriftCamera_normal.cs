@@ -2,7 +2,10 @@
  * Follow camera for the driven vehicle, updated in whichever tick advancedOptions selects.
  * UpdateCamera either snaps to the sideView transform, toggled by switchViewKey, or eases toward
  * konumNesne while facing lookAtTarget. Both of those transforms are assigned by bilesenler's
- * Start.
+ * Start. On the vehicle-selection screen, seviyeSecimKameraDongusu and sahneleriac set
+ * yeniTargetKonumu to the target of the slot shown; while it is set, lookAtTarget eases toward it
+ * with the same smoothing, so paging turns the camera to that vehicle. The driving levels leave it
+ * unset.
  */
 using UnityEngine;
 
@@ -15,6 +18,8 @@ public class DriftCamera_normal : MonoBehaviour
     // The object the camera faces (for example, the car).
     public Transform lookAtTarget;
     public Transform konumNesne;
+    // The slot's target that lookAtTarget eases toward on the vehicle-selection screen.
+    public Transform yeniTargetKonumu;
 
     // The alternative view, in this case a topdown view of the car showing the drift angle.
     public Transform sideView;
@@ -88,6 +93,8 @@ public class DriftCamera_normal : MonoBehaviour
         {
 
             transform.position = Vector3.Lerp(transform.position, konumNesne.position, Time.deltaTime * smoothing);
+            if (yeniTargetKonumu != null)
+                lookAtTarget.position = Vector3.Lerp(lookAtTarget.position, yeniTargetKonumu.position, Time.deltaTime * smoothing);
 
             // Turns toward the target after moving, so the aim uses the new position.
             transform.LookAt(lookAtTarget);

@@ -44,7 +44,7 @@ public class gerisayim : MonoBehaviour
 
         // Near-zero smoothing holds the DriftCamera on "arabaKam" almost still until GO, when it
         // is raised to 1.5.
-        GameObject.Find("arabaKam").GetComponent<DriftCamera>().smoothing = 0.1f;
+        GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().smoothing = 0.1f;
         yield return new WaitForSeconds(1f);
 
         zaman_text.text = ("4");
@@ -70,7 +70,7 @@ public class gerisayim : MonoBehaviour
         GetComponent<AudioSource>().PlayOneShot(beep3, 1f);
 
         zaman_text.text = ("GO!");
-           GameObject.Find("arabaKam").GetComponent<DriftCamera>().smoothing = 1.5f;
+           GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().smoothing = 1.5f;
         GameObject.Find("Canvas_zaman").GetComponent<zaman>().zamanaktifmi = true;
 
         yield return new WaitForSeconds(2f);

@@ -50,7 +50,7 @@ public class reklamArac : MonoBehaviour {
 		Time.timeScale = 1f;
 		//Arabayı aç
 
-		if(GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum2){
+		if(GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum2){
 			// Each slot sets one vehicle's saved state to 3 and the newly unlocked one's to 0. For
 			// example, at konum3, minikamyon_kilit turns false, minibus_durum becomes 3 and
 			// minikamyon_durum becomes 0.
@@ -61,55 +61,55 @@ public class reklamArac : MonoBehaviour {
 		// Every check looks up arabaKam and KONTROL by name again. Both objects must exist with
 		// their DriftCamera and seviyeSecimKameraDongusu components and a non-null konumNesne, or
 		// the click throws.
-		if(GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum3){
+		if(GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum3){
 			GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().minikamyon_kilit = false;
 			Debug.Log("üçte");
 			PlayerPrefs.SetInt("minibus_durum", 3);
 			PlayerPrefs.SetInt("minikamyon_durum", 0);
 		}
-		if(GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum4){
+		if(GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum4){
 			Debug.Log("dörtte");
 			GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().pickup_kilit = false;
 			PlayerPrefs.SetInt("minikamyon_durum", 3);
 			PlayerPrefs.SetInt("pickup_durum", 0);
 		}
-		if(GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum5){
+		if(GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum5){
 			Debug.Log("dörtte");
 			GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().sedan_kilit = false;
 			PlayerPrefs.SetInt("pickup_durum", 3);
 			PlayerPrefs.SetInt("sedan_durum", 0);
 		}
-		if(GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum6){
+		if(GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum6){
 			Debug.Log("dörtte");
 			GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().klasik_kilit = false;
 			PlayerPrefs.SetInt("sedan_durum", 3);
 			PlayerPrefs.SetInt("klasik_durum", 0);
 		}
-		if(GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum7){
+		if(GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum7){
 			Debug.Log("dörtte");
 			GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().midibus_kilit = false;
 			PlayerPrefs.SetInt("klasik_durum", 3);
 			PlayerPrefs.SetInt("midibus_durum", 0);
 		}
-		if(GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum8){
+		if(GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum8){
 			Debug.Log("dörtte");
 			GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().kamyon_kilit = false;
 			PlayerPrefs.SetInt("midibus_durum", 3);
 			PlayerPrefs.SetInt("kamyon_durum", 0);
 		}
-		if(GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum9){
+		if(GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum9){
 			Debug.Log("dörtte");
 			GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().tir_kilit = false;
 			PlayerPrefs.SetInt("kamyon_durum", 3);
 			PlayerPrefs.SetInt("tir_durum", 0);
 		}
-		if(GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum10){
+		if(GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum10){
 			Debug.Log("dörtte");
 			GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().kasalitir_kilit = false;
 			PlayerPrefs.SetInt("tir_durum", 3);
 			PlayerPrefs.SetInt("kasalitir_durum", 0);
 		}
-		if(GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum11){
+		if(GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum11){
 			Debug.Log("dörtte");
 			GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().kasalikamyon_kilit = false;
 			PlayerPrefs.SetInt("kasalitir_durum", 3);
@@ -138,60 +138,60 @@ public class reklamArac : MonoBehaviour {
 			Time.timeScale = 1f;
 			// Any change to the slot table must be made both here and in ShowAd, or the two unlock
 			// paths will diverge.
-			if(GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum2){
+			if(GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum2){
 				GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().minibus_kilit = false;
 				PlayerPrefs.SetInt("hback_durum", 3);
 				PlayerPrefs.SetInt("minibus_durum", 0);
 			}
-			if(GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum3){
+			if(GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum3){
 				GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().minikamyon_kilit = false;
 				Debug.Log("üçte");
 				PlayerPrefs.SetInt("minibus_durum", 3);
 				PlayerPrefs.SetInt("minikamyon_durum", 0);
 			}
-			if(GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum4){
+			if(GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum4){
 				Debug.Log("dörtte");
 				GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().pickup_kilit = false;
 				PlayerPrefs.SetInt("minikamyon_durum", 3);
 				PlayerPrefs.SetInt("pickup_durum", 0);
 			}
-			if(GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum5){
+			if(GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum5){
 				Debug.Log("dörtte");
 				GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().sedan_kilit = false;
 				PlayerPrefs.SetInt("pickup_durum", 3);
 				PlayerPrefs.SetInt("sedan_durum", 0);
 			}
-			if(GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum6){
+			if(GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum6){
 				Debug.Log("dörtte");
 				GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().klasik_kilit = false;
 				PlayerPrefs.SetInt("sedan_durum", 3);
 				PlayerPrefs.SetInt("klasik_durum", 0);
 			}
-			if(GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum7){
+			if(GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum7){
 				Debug.Log("dörtte");
 				GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().midibus_kilit = false;
 				PlayerPrefs.SetInt("klasik_durum", 3);
 				PlayerPrefs.SetInt("midibus_durum", 0);
 			}
-			if(GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum8){
+			if(GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum8){
 				Debug.Log("dörtte");
 				GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().kamyon_kilit = false;
 				PlayerPrefs.SetInt("midibus_durum", 3);
 				PlayerPrefs.SetInt("kamyon_durum", 0);
 			}
-			if(GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum9){
+			if(GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum9){
 				Debug.Log("dörtte");
 				GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().tir_kilit = false;
 				PlayerPrefs.SetInt("kamyon_durum", 3);
 				PlayerPrefs.SetInt("tir_durum", 0);
 			}
-			if(GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum10){
+			if(GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum10){
 				Debug.Log("dörtte");
 				GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().kasalitir_kilit = false;
 				PlayerPrefs.SetInt("tir_durum", 3);
 				PlayerPrefs.SetInt("kasalitir_durum", 0);
 			}
-			if(GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum11){
+			if(GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum11){
 				Debug.Log("dörtte");
 				GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().kasalikamyon_kilit = false;
 				PlayerPrefs.SetInt("kasalitir_durum", 3);

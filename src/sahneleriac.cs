@@ -34,8 +34,8 @@ public class sahneleriac : MonoBehaviour
             GameObject.Find("arabaKam").transform.localPosition = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum1.transform.position;
             GameObject.Find("TARGET_HAREKET").transform.localPosition = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target1.transform.localPosition;
             cnv_asamalar.enabled = false;
-            GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum1;
-            GameObject.Find("arabaKam").GetComponent<DriftCamera>().yeniTargetKonumu = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target1;
+            GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum1;
+            GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().yeniTargetKonumu = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target1;
             GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().durum = 1;
             GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().kontrolet();
         }
@@ -44,8 +44,8 @@ public class sahneleriac : MonoBehaviour
             cnv_asamalar.enabled = false;
             GameObject.Find("arabaKam").transform.localPosition = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum2.transform.position;
             GameObject.Find("TARGET_HAREKET").transform.localPosition = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target2.transform.localPosition;
-            GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum2;
-            GameObject.Find("arabaKam").GetComponent<DriftCamera>().yeniTargetKonumu = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target2;
+            GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum2;
+            GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().yeniTargetKonumu = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target2;
             GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().durum = 2;
             GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().kontrolet();
         }
@@ -54,8 +54,8 @@ public class sahneleriac : MonoBehaviour
             GameObject.Find("arabaKam").transform.localPosition = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum3.transform.position;
             GameObject.Find("TARGET_HAREKET").transform.localPosition = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target3.transform.localPosition;
             cnv_asamalar.enabled = false;
-            GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum3;
-            GameObject.Find("arabaKam").GetComponent<DriftCamera>().yeniTargetKonumu = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target3;
+            GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum3;
+            GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().yeniTargetKonumu = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target3;
             GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().durum = 3;
             GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().kontrolet();
         }
@@ -64,8 +64,8 @@ public class sahneleriac : MonoBehaviour
             cnv_asamalar.enabled = false;
             GameObject.Find("arabaKam").transform.localPosition = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum4.transform.position;
             GameObject.Find("TARGET_HAREKET").transform.localPosition = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target4.transform.localPosition;
-            GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum4;
-            GameObject.Find("arabaKam").GetComponent<DriftCamera>().yeniTargetKonumu = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target4;
+            GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum4;
+            GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().yeniTargetKonumu = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target4;
             GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().durum = 4;
             GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().kontrolet();
         }
@@ -74,8 +74,8 @@ public class sahneleriac : MonoBehaviour
             cnv_asamalar.enabled = false;
             GameObject.Find("arabaKam").transform.localPosition = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum5.transform.position;
             GameObject.Find("TARGET_HAREKET").transform.localPosition = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target5.transform.localPosition;
-            GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum5;
-            GameObject.Find("arabaKam").GetComponent<DriftCamera>().yeniTargetKonumu = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target5;
+            GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum5;
+            GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().yeniTargetKonumu = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target5;
             GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().durum = 5;
             GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().kontrolet();
         }
@@ -84,8 +84,8 @@ public class sahneleriac : MonoBehaviour
             cnv_asamalar.enabled = false;
             GameObject.Find("arabaKam").transform.localPosition = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum6.transform.position;
             GameObject.Find("TARGET_HAREKET").transform.localPosition = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target6.transform.localPosition;
-            GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum6;
-            GameObject.Find("arabaKam").GetComponent<DriftCamera>().yeniTargetKonumu = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target6;
+            GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum6;
+            GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().yeniTargetKonumu = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target6;
             GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().durum = 6;
             GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().kontrolet();
         }
@@ -94,8 +94,8 @@ public class sahneleriac : MonoBehaviour
             cnv_asamalar.enabled = false;
             GameObject.Find("arabaKam").transform.localPosition = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum7.transform.position;
             GameObject.Find("TARGET_HAREKET").transform.localPosition = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target7.transform.localPosition;
-            GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum7;
-            GameObject.Find("arabaKam").GetComponent<DriftCamera>().yeniTargetKonumu = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target7;
+            GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum7;
+            GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().yeniTargetKonumu = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target7;
             GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().durum = 7;
             GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().kontrolet();
         }
@@ -104,8 +104,8 @@ public class sahneleriac : MonoBehaviour
             cnv_asamalar.enabled = false;
             GameObject.Find("arabaKam").transform.localPosition = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum8.transform.position;
             GameObject.Find("TARGET_HAREKET").transform.localPosition = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target8.transform.localPosition;
-            GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum8;
-            GameObject.Find("arabaKam").GetComponent<DriftCamera>().yeniTargetKonumu = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target8;
+            GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum8;
+            GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().yeniTargetKonumu = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target8;
             GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().durum = 8;
             GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().kontrolet();
         }
@@ -114,8 +114,8 @@ public class sahneleriac : MonoBehaviour
             cnv_asamalar.enabled = false;
             GameObject.Find("arabaKam").transform.localPosition = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum9.transform.position;
             GameObject.Find("TARGET_HAREKET").transform.localPosition = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target9.transform.localPosition;
-            GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum9;
-            GameObject.Find("arabaKam").GetComponent<DriftCamera>().yeniTargetKonumu = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target9;
+            GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum9;
+            GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().yeniTargetKonumu = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target9;
             GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().durum = 9;
             GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().kontrolet();
         }
@@ -124,8 +124,8 @@ public class sahneleriac : MonoBehaviour
             cnv_asamalar.enabled = false;
             GameObject.Find("arabaKam").transform.localPosition = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum10.transform.position;
             GameObject.Find("TARGET_HAREKET").transform.localPosition = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target10.transform.localPosition;
-            GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum10;
-            GameObject.Find("arabaKam").GetComponent<DriftCamera>().yeniTargetKonumu = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target10;
+            GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum10;
+            GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().yeniTargetKonumu = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target10;
             GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().durum = 10;
             GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().kontrolet();
         }
@@ -134,8 +134,8 @@ public class sahneleriac : MonoBehaviour
             cnv_asamalar.enabled = false;
             GameObject.Find("arabaKam").transform.localPosition = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum11.transform.position;
             GameObject.Find("TARGET_HAREKET").transform.localPosition = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target11.transform.localPosition;
-            GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum11;
-            GameObject.Find("arabaKam").GetComponent<DriftCamera>().yeniTargetKonumu = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target11;
+            GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum11;
+            GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().yeniTargetKonumu = GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().target11;
             GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().durum = 11;
             GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().kontrolet();
         }
@@ -164,7 +164,7 @@ public class sahneleriac : MonoBehaviour
             btn_play1.SetActive(false);
             cnv_asamalar.enabled = true;
             cnv_genel.enabled = false;
-            if (GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum1)
+            if (GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum1)
             {
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_hback.SetActive(true);
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_minibus.SetActive(false);
@@ -178,7 +178,7 @@ public class sahneleriac : MonoBehaviour
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_kasalitir.SetActive(false);
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_kasalikamyon.SetActive(false);
             }
-            if (GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum2)
+            if (GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum2)
             {
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_hback.SetActive(false);
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_minibus.SetActive(true);
@@ -193,7 +193,7 @@ public class sahneleriac : MonoBehaviour
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_kasalikamyon.SetActive(false);
 
             }
-            if (GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum3)
+            if (GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum3)
             {
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_hback.SetActive(false);
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_minibus.SetActive(false);
@@ -207,7 +207,7 @@ public class sahneleriac : MonoBehaviour
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_kasalitir.SetActive(false);
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_kasalikamyon.SetActive(false);
             }
-            if (GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum4)
+            if (GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum4)
             {
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_hback.SetActive(false);
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_minibus.SetActive(false);
@@ -222,7 +222,7 @@ public class sahneleriac : MonoBehaviour
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_kasalikamyon.SetActive(false);
 
             }
-            if (GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum5)
+            if (GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum5)
             {
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_hback.SetActive(false);
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_minibus.SetActive(false);
@@ -236,7 +236,7 @@ public class sahneleriac : MonoBehaviour
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_kasalitir.SetActive(false);
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_kasalikamyon.SetActive(false);
             }
-            if (GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum6)
+            if (GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum6)
             {
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_hback.SetActive(false);
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_minibus.SetActive(false);
@@ -250,7 +250,7 @@ public class sahneleriac : MonoBehaviour
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_kasalitir.SetActive(false);
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_kasalikamyon.SetActive(false);
             }
-            if (GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum7)
+            if (GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum7)
             {
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_hback.SetActive(false);
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_minibus.SetActive(false);
@@ -264,7 +264,7 @@ public class sahneleriac : MonoBehaviour
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_kasalitir.SetActive(false);
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_kasalikamyon.SetActive(false);
             }
-            if (GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum8)
+            if (GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum8)
             {
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_hback.SetActive(false);
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_minibus.SetActive(false);
@@ -279,7 +279,7 @@ public class sahneleriac : MonoBehaviour
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_kasalikamyon.SetActive(false);
 
             }
-            if (GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum9)
+            if (GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum9)
             {
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_hback.SetActive(false);
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_minibus.SetActive(false);
@@ -293,7 +293,7 @@ public class sahneleriac : MonoBehaviour
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_kasalitir.SetActive(false);
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_kasalikamyon.SetActive(false);
             }
-            if (GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum10)
+            if (GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum10)
             {
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_hback.SetActive(false);
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_minibus.SetActive(false);
@@ -308,7 +308,7 @@ public class sahneleriac : MonoBehaviour
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_kasalikamyon.SetActive(false);
 
             }
-            if (GameObject.Find("arabaKam").GetComponent<DriftCamera>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum11)
+            if (GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().konumNesne.transform == GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().konum11)
             {
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_hback.SetActive(false);
                 GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().seviye_minibus.SetActive(false);

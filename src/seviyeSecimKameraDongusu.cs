@@ -478,8 +478,8 @@ public class seviyeSecimKameraDongusu : MonoBehaviour
             case 1:
                 btn_play.GetComponent<Image>().sprite = playaktif;
                 reklam_izleac.SetActive(false);
-                arabaKam.GetComponent<DriftCamera>().konumNesne = konum1;
-                arabaKam.GetComponent<DriftCamera>().yeniTargetKonumu = target1;
+                arabaKam.GetComponent<DriftCamera_normal>().konumNesne = konum1;
+                arabaKam.GetComponent<DriftCamera_normal>().yeniTargetKonumu = target1;
                 yildiz_1.sprite = yildizyarim;
                 yildiz_2.sprite = yildizpasif;
                 yildiz_3.sprite = yildizpasif;
@@ -500,8 +500,8 @@ public class seviyeSecimKameraDongusu : MonoBehaviour
                     btn_play.GetComponent<Image>().sprite = playaktif;
                 }
 
-                arabaKam.GetComponent<DriftCamera>().konumNesne = konum2;
-                arabaKam.GetComponent<DriftCamera>().yeniTargetKonumu = target2;
+                arabaKam.GetComponent<DriftCamera_normal>().konumNesne = konum2;
+                arabaKam.GetComponent<DriftCamera_normal>().yeniTargetKonumu = target2;
                 yildiz_1.sprite = yildizaktif;
                 yildiz_2.sprite = yildizpasif;
                 yildiz_3.sprite = yildizpasif;
@@ -526,8 +526,8 @@ public class seviyeSecimKameraDongusu : MonoBehaviour
                     btn_play.GetComponent<Image>().sprite = playaktif;
                 }
 
-                arabaKam.GetComponent<DriftCamera>().konumNesne = konum3;
-                arabaKam.GetComponent<DriftCamera>().yeniTargetKonumu = target3;
+                arabaKam.GetComponent<DriftCamera_normal>().konumNesne = konum3;
+                arabaKam.GetComponent<DriftCamera_normal>().yeniTargetKonumu = target3;
                 yildiz_1.sprite = yildizaktif;
                 yildiz_2.sprite = yildizyarim;
                 yildiz_3.sprite = yildizpasif;
@@ -551,8 +551,8 @@ public class seviyeSecimKameraDongusu : MonoBehaviour
                     btn_play.GetComponent<Image>().sprite = playaktif;
                 }
 
-                arabaKam.GetComponent<DriftCamera>().konumNesne = konum4;
-                arabaKam.GetComponent<DriftCamera>().yeniTargetKonumu = target4;
+                arabaKam.GetComponent<DriftCamera_normal>().konumNesne = konum4;
+                arabaKam.GetComponent<DriftCamera_normal>().yeniTargetKonumu = target4;
                 yildiz_1.sprite = yildizaktif;
                 yildiz_2.sprite = yildizaktif;
                 yildiz_3.sprite = yildizpasif;
@@ -576,8 +576,8 @@ public class seviyeSecimKameraDongusu : MonoBehaviour
                     btn_play.GetComponent<Image>().sprite = playaktif;
                 }
 
-                arabaKam.GetComponent<DriftCamera>().konumNesne = konum5;
-                arabaKam.GetComponent<DriftCamera>().yeniTargetKonumu = target5;
+                arabaKam.GetComponent<DriftCamera_normal>().konumNesne = konum5;
+                arabaKam.GetComponent<DriftCamera_normal>().yeniTargetKonumu = target5;
                 yildiz_1.sprite = yildizaktif;
                 yildiz_2.sprite = yildizaktif;
                 yildiz_3.sprite = yildizyarim;
@@ -601,8 +601,8 @@ public class seviyeSecimKameraDongusu : MonoBehaviour
                     btn_play.GetComponent<Image>().sprite = playaktif;
                 }
 
-                arabaKam.GetComponent<DriftCamera>().konumNesne = konum6;
-                arabaKam.GetComponent<DriftCamera>().yeniTargetKonumu = target6;
+                arabaKam.GetComponent<DriftCamera_normal>().konumNesne = konum6;
+                arabaKam.GetComponent<DriftCamera_normal>().yeniTargetKonumu = target6;
                 yildiz_1.sprite = yildizaktif;
                 yildiz_2.sprite = yildizaktif;
                 yildiz_3.sprite = yildizaktif;
@@ -626,8 +626,8 @@ public class seviyeSecimKameraDongusu : MonoBehaviour
                     btn_play.GetComponent<Image>().sprite = playaktif;
                 }
 
-                arabaKam.GetComponent<DriftCamera>().konumNesne = konum7;
-                arabaKam.GetComponent<DriftCamera>().yeniTargetKonumu = target7;
+                arabaKam.GetComponent<DriftCamera_normal>().konumNesne = konum7;
+                arabaKam.GetComponent<DriftCamera_normal>().yeniTargetKonumu = target7;
                 yildiz_1.sprite = yildizaktif;
                 yildiz_2.sprite = yildizaktif;
                 yildiz_3.sprite = yildizaktif;
@@ -651,8 +651,8 @@ public class seviyeSecimKameraDongusu : MonoBehaviour
                     btn_play.GetComponent<Image>().sprite = playaktif;
                 }
 
-                arabaKam.GetComponent<DriftCamera>().konumNesne = konum8;
-                arabaKam.GetComponent<DriftCamera>().yeniTargetKonumu = target8;
+                arabaKam.GetComponent<DriftCamera_normal>().konumNesne = konum8;
+                arabaKam.GetComponent<DriftCamera_normal>().yeniTargetKonumu = target8;
                 yildiz_1.sprite = yildizaktif;
                 yildiz_2.sprite = yildizaktif;
                 yildiz_3.sprite = yildizaktif;
@@ -676,8 +676,8 @@ public class seviyeSecimKameraDongusu : MonoBehaviour
                     btn_play.GetComponent<Image>().sprite = playaktif;
                 }
 
-                arabaKam.GetComponent<DriftCamera>().konumNesne = konum9;
-                arabaKam.GetComponent<DriftCamera>().yeniTargetKonumu = target9;
+                arabaKam.GetComponent<DriftCamera_normal>().konumNesne = konum9;
+                arabaKam.GetComponent<DriftCamera_normal>().yeniTargetKonumu = target9;
                 yildiz_1.sprite = yildizaktif;
                 yildiz_2.sprite = yildizaktif;
                 yildiz_3.sprite = yildizaktif;
@@ -701,8 +701,8 @@ public class seviyeSecimKameraDongusu : MonoBehaviour
                     btn_play.GetComponent<Image>().sprite = playaktif;
                 }
 
-                arabaKam.GetComponent<DriftCamera>().konumNesne = konum10;
-                arabaKam.GetComponent<DriftCamera>().yeniTargetKonumu = target10;
+                arabaKam.GetComponent<DriftCamera_normal>().konumNesne = konum10;
+                arabaKam.GetComponent<DriftCamera_normal>().yeniTargetKonumu = target10;
                 yildiz_1.sprite = yildizaktif;
                 yildiz_2.sprite = yildizaktif;
                 yildiz_3.sprite = yildizaktif;
@@ -726,8 +726,8 @@ public class seviyeSecimKameraDongusu : MonoBehaviour
                     btn_play.GetComponent<Image>().sprite = playaktif;
                 }
 
-                arabaKam.GetComponent<DriftCamera>().konumNesne = konum11;
-                arabaKam.GetComponent<DriftCamera>().yeniTargetKonumu = target11;
+                arabaKam.GetComponent<DriftCamera_normal>().konumNesne = konum11;
+                arabaKam.GetComponent<DriftCamera_normal>().yeniTargetKonumu = target11;
                 yildiz_1.sprite = yildizaktif;
                 yildiz_2.sprite = yildizaktif;
                 yildiz_3.sprite = yildizaktif;
