@@ -1,6 +1,6 @@
 /*
  * Runs the five-second start countdown: the sayac coroutine shows 5 to 1 a second apart with
- * beeps, then "GO!". It slows the camera while counting and starts the timer on "Canvas_zaman".
+ * beeps, then "GO!". It slows the camera while counting and starts the timer on "0_Canvas_zaman".
  * UpdateLevelTimer shows whole seconds within a minute.
  */
 using System.Collections;
@@ -71,7 +71,7 @@ public class gerisayim : MonoBehaviour
 
         zaman_text.text = ("GO!");
            GameObject.Find("arabaKam").GetComponent<DriftCamera_normal>().smoothing = 1.5f;
-        GameObject.Find("Canvas_zaman").GetComponent<zaman>().zamanaktifmi = true;
+        GameObject.Find("0_Canvas_zaman").GetComponent<zaman>().zamanaktifmi = true;
 
         yield return new WaitForSeconds(2f);
         zaman_text.enabled = false;
