@@ -20,6 +20,17 @@ public abstract class HostTest
         Engine.Frame();
     }
 
+    // Loads a driving level built by the example's scene code at the given stage, and runs its
+    // Awake and Start.
+    protected static HbackScene Level(string name = "hback", int stage = 1)
+    {
+        PlayerPrefs.SetInt("asamayaGit", stage);
+        Load(name);
+        HbackScene scene = HbackScene.Build();
+        Engine.Frame();
+        return scene;
+    }
+
     protected static void Seconds(float seconds) => Engine.Frame((int)Math.Round(seconds / Engine.FrameSeconds));
 
     protected static T Add<T>(string name) where T : Component => new GameObject(name).AddComponent<T>();
