@@ -113,7 +113,7 @@ public class reklamArac : MonoBehaviour {
 			Debug.Log("dörtte");
 			GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().kasalikamyon_kilit = false;
 			PlayerPrefs.SetInt("kasalitir_durum", 3);
-			PlayerPrefs.SetInt("kasalikamyon_durum", 3);
+			PlayerPrefs.SetInt("kasalikamyon_durum", 0);
 		}
 		// Both calls come after every flag and PlayerPrefs write, so they act on this click's
 		// values. They still run when no slot matched and nothing changed.
@@ -195,7 +195,7 @@ public class reklamArac : MonoBehaviour {
 				Debug.Log("dörtte");
 				GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().kasalikamyon_kilit = false;
 				PlayerPrefs.SetInt("kasalitir_durum", 3);
-				PlayerPrefs.SetInt("kasalikamyon_durum", 3);
+				PlayerPrefs.SetInt("kasalikamyon_durum", 0);
 			}
 			GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().duzenle();
 			GameObject.Find("KONTROL").GetComponent<seviyeSecimKameraDongusu>().kontrolet();
