@@ -61,6 +61,11 @@ public sealed class HbackScene
         car.AracSecimi = bilesenler.AracTuru.Hatchback;
         car.konum = s.konum.transform;
         car.target = s.target.transform;
+        // The camera's top-down side view above the car, for its switch key.
+        var side = Make("sideView", s.arac).transform;
+        side.localPosition = new Vector3(0f, 12f, 0f);
+        side.localRotation = Quaternion.Euler(90f, 0f, 0f);
+        s.kamera.GetComponent<DriftCamera_normal>().sideView = side;
         var drive = s.arac.AddComponent<aracKontrol_4teker>();
         drive.wcOnSol = Wheel("on_sol", s.arac, -0.8f, 1.3f);
         drive.wcOnSag = Wheel("on_sag", s.arac, 0.8f, 1.3f);
