@@ -22,7 +22,6 @@ namespace UnityEngine
         public static bool operator !=(Object a, Object b) => !ReferenceEquals(a, b);
         public override bool Equals(object other) => ReferenceEquals(this, other);
         public override int GetHashCode() => base.GetHashCode();
-        public override string ToString() => name;
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true, Inherited = true)]
@@ -45,8 +44,6 @@ namespace UnityEngine
         public GameObject gameObject => this;
         public bool activeSelf => m_Active;
         public bool activeInHierarchy => m_Active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
-
-        public GameObject() : this("New Game Object") { }
 
         public GameObject(string name, params Type[] components)
         {
@@ -194,15 +191,8 @@ namespace UnityEngine
                 wait.until = Time.m_Time + wait.seconds;
         }
 
-        bool Ready()
-        {
-            switch (waitingFor)
-            {
-                case WaitForSeconds wait: return Time.m_Time + 1e-6 >= wait.until;
-                case Coroutine other: return other.done;
-                default: return Engine.frameCount > yieldFrame;
-            }
-        }
+        // WaitForSeconds waits scaled time; anything else waits for the next frame.
+        bool Ready() => waitingFor is WaitForSeconds wait ? Time.m_Time + 1e-6 >= wait.until : Engine.frameCount > yieldFrame;
 
         // Resumes, once a frame, each coroutine whose wait is over.
         internal static void ResumeAll()
@@ -229,9 +219,7 @@ namespace UnityEngine
         }
     }
 
-    public class YieldInstruction { }
-
-    public sealed class WaitForSeconds : YieldInstruction
+    public sealed class WaitForSeconds
     {
         internal readonly float seconds;
         internal double until;

@@ -40,7 +40,7 @@ namespace UnityEngine
         public static int height { get; set; } = 720;
     }
 
-    public enum KeyCode { None = 0, Space = 32 }
+    public enum KeyCode { Space }
 
     public struct Touch
     {
@@ -77,7 +77,7 @@ namespace UnityEngine
         }
     }
 
-    public enum RuntimePlatform { WindowsEditor = 7, Android = 11 }
+    public enum RuntimePlatform { WindowsEditor, Android }
 
     public enum SystemLanguage { English, French, German, Italian, Russian, Spanish, Turkish, Unknown }
 
@@ -157,7 +157,7 @@ namespace UnityEngine.SceneManagement
         public string name { get; internal set; }
     }
 
-    public enum LoadSceneMode { Single, Additive }
+    public enum LoadSceneMode { Single }
 
     public static class SceneManager
     {

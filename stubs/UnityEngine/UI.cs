@@ -70,7 +70,7 @@ namespace UnityEngine.EventSystems
         public Vector2 position { get; set; }
     }
 
-    public enum EventTriggerType { PointerDown = 2, Drag = 5, EndDrag = 14 }
+    public enum EventTriggerType { PointerDown, Drag, EndDrag }
 
     public class EventTrigger : MonoBehaviour
     {
