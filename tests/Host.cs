@@ -20,13 +20,18 @@ public abstract class HostTest
         Engine.Frame();
     }
 
-    // Loads a driving level built by the example's scene code at the given stage, and runs its
-    // Awake and Start.
-    protected static HbackScene Level(string name = "hback", int stage = 1)
+    // Loads a driving level at the given stage and builds it with the example's scene code;
+    // Level also runs its Awake and Start.
+    protected static HbackScene Build(string name, int stage)
     {
         PlayerPrefs.SetInt("asamayaGit", stage);
         Load(name);
-        HbackScene scene = HbackScene.Build();
+        return HbackScene.Build();
+    }
+
+    protected static HbackScene Level(string name = "hback", int stage = 1)
+    {
+        HbackScene scene = Build(name, stage);
         Engine.Frame();
         return scene;
     }

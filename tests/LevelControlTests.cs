@@ -43,9 +43,7 @@ public class LevelControlTests : HostTest
     [Fact]
     public void D1_a_copy_on_an_object_not_named_ARAC_switches_itself_off()
     {
-        PlayerPrefs.SetInt("asamayaGit", 1);
-        Load("hback");
-        var s = HbackScene.Build();
+        var s = Build("hback", 1);
         var copy = Add<bilesenler>("ARAC_yedek");
         copy.AracSecimi = bilesenler.AracTuru.Kasali_Tir;
         copy.konum = copy.target = copy.transform;

@@ -5,13 +5,11 @@ using Xunit;
 
 public class LevelFlowTests : HostTest
 {
-    // The steps of Level() up to its first frame, with the trailers of the two trailer scenes, so
-    // that the test can add objects before Awake and Start.
+    // A level with the trailers of the two trailer scenes, before its Awake and Start, so that the
+    // test can add objects first.
     static HbackScene Play(string scene, int stage)
     {
-        PlayerPrefs.SetInt("asamayaGit", stage);
-        Load(scene);
-        HbackScene s = HbackScene.Build();
+        HbackScene s = Build(scene, stage);
         new GameObject("kamyontomrukKASA");
         new GameObject("tirkasa");
         return s;
