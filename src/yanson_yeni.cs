@@ -24,37 +24,37 @@ public class yanson_yeni : MonoBehaviour {
 	if(dokundumu==false)		
 		{	
 			yield return new WaitForSeconds (rasgele);
-			GetComponent<Image>().sprite=siyah;
+			if(dokundumu==false) GetComponent<Image>().sprite=siyah;
 		}
 
 	if(dokundumu==false)
 		{
 			yield return new WaitForSeconds (rasgele);
-			GetComponent<Image>().sprite=mavi;
+			if(dokundumu==false) GetComponent<Image>().sprite=mavi;
 		}
 
 	if(dokundumu==false)
 		{
 			yield return new WaitForSeconds (rasgele);
-			GetComponent<Image>().sprite=siyah;
+			if(dokundumu==false) GetComponent<Image>().sprite=siyah;
 		}
 
 	if(dokundumu==false)
 		{
 			yield return new WaitForSeconds (rasgele);
-			GetComponent<Image>().sprite=mavi;
+			if(dokundumu==false) GetComponent<Image>().sprite=mavi;
 		}
 
 	if(dokundumu==false)
 		{
 			yield return new WaitForSeconds (rasgele);
-			GetComponent<Image>().sprite=siyah;
+			if(dokundumu==false) GetComponent<Image>().sprite=siyah;
 		}
 
 	if(dokundumu==false)
 		{	
 			yield return new WaitForSeconds (rasgele);
-			GetComponent<Image>().sprite=mavi;
+			if(dokundumu==false) GetComponent<Image>().sprite=mavi;
 		}
 
 	}

@@ -97,6 +97,10 @@ public class VehicleSelectionTests : HostTest
         Assert.True(carousel.oncekibuton.GetComponent<yanson_yeni>().dokundumu);
         Assert.Same(carousel.sonrakidurdu, SpriteOf(carousel.sonrakibuton));
         Assert.Same(carousel.oncekidurdu, SpriteOf(carousel.oncekibuton));
+        // Pressed while the arrows blink: their stopped sprites stay.
+        Seconds(2.4f);
+        Assert.Same(carousel.sonrakidurdu, SpriteOf(carousel.sonrakibuton));
+        Assert.Same(carousel.oncekidurdu, SpriteOf(carousel.oncekibuton));
 
         carousel.sonraki();
         Shows(3, "Easy", PlayLocked, true);
