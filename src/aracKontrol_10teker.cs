@@ -169,6 +169,14 @@ public class aracKontrol_10teker : MonoBehaviour {
 			wcArka6.brakeTorque = 120;
 			wcArka7.brakeTorque = 120;
 			wcArka8.brakeTorque = 120;
+			wcArka1.motorTorque = 0;
+			wcArka2.motorTorque = 0;
+			wcArka3.motorTorque = 0;
+			wcArka4.motorTorque = 0;
+			wcArka5.motorTorque = 0;
+			wcArka6.motorTorque = 0;
+			wcArka7.motorTorque = 0;
+			wcArka8.motorTorque = 0;
 
 
 		}

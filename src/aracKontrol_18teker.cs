@@ -126,7 +126,7 @@ public class aracKontrol_18teker : MonoBehaviour {
 		}
 		if (geridurum) {
 			float motorR = -40;
-			float motorR2 = 15;
+			float motorR2 = -15;
 			float motorRF = 250;
 			frenlemeDurumu = false;
 			wcOnSag.motorTorque = motorRF;
@@ -233,6 +233,22 @@ public class aracKontrol_18teker : MonoBehaviour {
 			wc6.brakeTorque = 20;
 			wc7.brakeTorque = 20;
 			wc8.brakeTorque = 20;
+			wcArka1.motorTorque = 0;
+			wcArka2.motorTorque = 0;
+			wcArka3.motorTorque = 0;
+			wcArka4.motorTorque = 0;
+			wcArka5.motorTorque = 0;
+			wcArka6.motorTorque = 0;
+			wcArka7.motorTorque = 0;
+			wcArka8.motorTorque = 0;
+			wc1.motorTorque = 0;
+			wc2.motorTorque = 0;
+			wc3.motorTorque = 0;
+			wc4.motorTorque = 0;
+			wc5.motorTorque = 0;
+			wc6.motorTorque = 0;
+			wc7.motorTorque = 0;
+			wc8.motorTorque = 0;
 		}
 
 

@@ -108,6 +108,8 @@ public class VehicleTests : HostTest
         Assert.Equal((-50f, 0f), Torque(car.wcOnSag));
         Assert.Equal((-50f, 0f), Torque(car.wcArka5));
         car.geriyok();
+        Engine.Frame();
+        Assert.Equal((0f, 120f), Torque(car.wcArka5));
         car.frenaktif();
         Turn();
         Engine.Frame();
@@ -160,6 +162,9 @@ public class VehicleTests : HostTest
         Assert.Equal((20f, 0f), Torque(car.wcArka4));
         Assert.Equal((10f, 0f), Torque(car.wc1));
         car.gazyok();
+        Engine.Frame();
+        Assert.Equal((0f, 20f), Torque(car.wcArka4));
+        Assert.Equal((0f, 20f), Torque(car.wc1));
         car.geriaktif();
         Engine.Frame();
         Assert.Equal((-40f, 0f), Torque(car.wcOnSol));
