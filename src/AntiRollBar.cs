@@ -5,7 +5,7 @@ public class AntiRollBar : MonoBehaviour {
 	public float antiRollVal = 5000f;
 	void Start () {
 	}
-	void Update () {
+	void FixedUpdate () {
 		WheelHit hit;
 		float travelL = 1f;
 		float travelR = 1f;

@@ -339,7 +339,7 @@ public class VehicleTests : HostTest
     }
 
     [Fact]
-    public void D20_anti_roll_bar_pushes_grounded_wheels_oppositely_by_their_travel_and_skips_a_wheel_in_the_air()
+    public void D20_anti_roll_bar_pushes_grounded_wheels_oppositely_by_their_travel_skips_a_wheel_in_the_air_and_acts_only_in_physics_steps()
     {
         var bar = new GameObject("ARAC", typeof(Rigidbody)).AddComponent<AntiRollBar>();
         WheelCollider Wheel(float x, float y)
@@ -364,6 +364,12 @@ public class VehicleTests : HostTest
         Engine.Frame();
         Assert.Single(forces);
         Near(new Vector3(0f, 4000f, 0f), forces[0].force);
+
+        // A frame with time stopped runs no physics step, so it adds no force.
+        forces.Clear();
+        Time.timeScale = 0f;
+        Engine.Frame();
+        Assert.Empty(forces);
     }
 
     [Fact]
