@@ -57,7 +57,7 @@ static class Program
         Engine.Frame(25);
         Wheels($"wheel turned to {steering.GetAngle()} degrees");
         Say($"camera anchor {scene.konum.transform.localPosition}, camera at {scene.kamera.transform.position}");
-        scene.direksiyon.GetComponent<EventTrigger>().OnEndDrag(new PointerEventData());
+        scene.direksiyon.GetComponent<EventTrigger>().OnPointerUp(new PointerEventData());
         Engine.Frame(20);
         Wheels($"wheel let go, back to {steering.GetAngle()} degrees");
         pedals.gazyok();

@@ -881,7 +881,7 @@ public class SteeringWheel : MonoBehaviour
 
         });
 
-        eventTrigger.triggers.Add(new EventTrigger.Entry { callback = onpointerup, eventID = EventTriggerType.EndDrag });
+        eventTrigger.triggers.Add(new EventTrigger.Entry { callback = onpointerup, eventID = EventTriggerType.PointerUp });
 
     }
     public float GetInput()

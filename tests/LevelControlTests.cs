@@ -21,7 +21,7 @@ public class LevelControlTests : HostTest
         return s.direksiyonKontrol.GetComponent<SteeringWheel>();
     }
 
-    static void Release(HbackScene s) => s.direksiyon.GetComponent<EventTrigger>().OnEndDrag(new PointerEventData());
+    static void Release(HbackScene s) => s.direksiyon.GetComponent<EventTrigger>().OnPointerUp(new PointerEventData());
 
     [Fact]
     public void D1_vehicle_wiring_sets_wheel_count_and_type_and_hands_the_vehicle_to_the_controls()
@@ -128,6 +128,12 @@ public class LevelControlTests : HostTest
         Engine.Frame();
         Assert.Equal(0f, s.direksiyon.transform.eulerAngles.z);
         Near(new Vector3(0.04f, 3.797f, -2.085f), s.konum.transform.localPosition);
+
+        // A tap with no drag lets go as well.
+        s.direksiyon.GetComponent<EventTrigger>().OnPointerDown(new PointerEventData { position = (Vector2)s.direksiyon.transform.position + new Vector2(0f, 100f) });
+        Engine.Frame();
+        Release(s);
+        Assert.False(wheel.isPressed());
     }
 
     [Fact]

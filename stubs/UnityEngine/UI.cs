@@ -1,7 +1,7 @@
 /*
  * Stand-in of the game engine's UI, events and event system, and of its ad service (not the engine
  * itself). Nothing is drawn. A click is onClick.Invoke(); the host presses, drags and lifts a
- * pointer with EventTrigger.OnPointerDown, OnDrag and OnEndDrag, as the event system would.
+ * pointer with EventTrigger.OnPointerDown, OnDrag and OnPointerUp, as the event system would.
  */
 using System.Collections.Generic;
 
@@ -70,7 +70,7 @@ namespace UnityEngine.EventSystems
         public Vector2 position { get; set; }
     }
 
-    public enum EventTriggerType { PointerDown, Drag, EndDrag }
+    public enum EventTriggerType { PointerDown, PointerUp, Drag }
 
     public class EventTrigger : MonoBehaviour
     {
@@ -86,7 +86,7 @@ namespace UnityEngine.EventSystems
 
         public void OnPointerDown(PointerEventData eventData) => Execute(EventTriggerType.PointerDown, eventData);
         public void OnDrag(PointerEventData eventData) => Execute(EventTriggerType.Drag, eventData);
-        public void OnEndDrag(PointerEventData eventData) => Execute(EventTriggerType.EndDrag, eventData);
+        public void OnPointerUp(PointerEventData eventData) => Execute(EventTriggerType.PointerUp, eventData);
 
         void Execute(EventTriggerType id, BaseEventData eventData)
         {
