@@ -64,6 +64,8 @@ public class yonerge_kontrol : MonoBehaviour {
 		for(int i=0;i<dokunmaSayisi;i++)
 		{
 			Touch myTouch = Input.GetTouch(i);
+			if(myTouch.phase != TouchPhase.Began)
+				continue;
 			if(yonerge1_en.HitTest(myTouch.position))
 			{
 				yonerge1_en.enabled = false;
@@ -71,40 +73,40 @@ public class yonerge_kontrol : MonoBehaviour {
 				yonerge3_en.enabled = false;
 				yonerge4_en.enabled = false;
 			}
-			if(yonerge1_tr.HitTest(myTouch.position))
+			else if(yonerge1_tr.HitTest(myTouch.position))
 			{
 				yonerge1_tr.enabled = false;
 				yonerge2_tr.enabled = true;
 				yonerge3_tr.enabled = false;
 				yonerge4_tr.enabled = false;
 			}
-			if(yonerge2_en.HitTest(myTouch.position))
+			else if(yonerge2_en.HitTest(myTouch.position))
 			{
 				yonerge2_en.enabled = false;
 				yonerge3_en.enabled = true;
 				yonerge4_en.enabled = false;
 			}
-			if(yonerge2_tr.HitTest(myTouch.position))
+			else if(yonerge2_tr.HitTest(myTouch.position))
 			{
 				yonerge2_tr.enabled = false;
 				yonerge3_tr.enabled = true;
 				yonerge4_tr.enabled = false;
 			}
-			if(yonerge3_en.HitTest(myTouch.position))
+			else if(yonerge3_en.HitTest(myTouch.position))
 			{
 				yonerge3_en.enabled = false;
 				yonerge4_en.enabled = true;
 			}
-			if(yonerge3_tr.HitTest(myTouch.position))
+			else if(yonerge3_tr.HitTest(myTouch.position))
 			{
 				yonerge3_tr.enabled = false;
 				yonerge4_tr.enabled = true;
 			}
-			if(yonerge4_en.HitTest(myTouch.position))
+			else if(yonerge4_en.HitTest(myTouch.position))
 			{
 				yonerge4_en.enabled = false;
 			}
-			if(yonerge4_tr.HitTest(myTouch.position))
+			else if(yonerge4_tr.HitTest(myTouch.position))
 			{
 				yonerge4_tr.enabled = false;
 			}		

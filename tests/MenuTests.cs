@@ -127,8 +127,8 @@ public class MenuTests : HostTest
         for (int i = 0; i < 4; i++)
         {
             pages[i] = Add<GUITexture>("yonerge" + (i + 1) + "_" + language);
-            // Each page in its own quarter of the screen, in viewport units.
-            pages[i].transform.position = new Vector3(0.25f + 0.5f * (i % 2), 0.25f + 0.5f * (i / 2), 0f);
+            // Every page on one spot, the middle of the screen in viewport units.
+            pages[i].transform.position = new Vector3(0.5f, 0.5f, 0f);
         }
         return pages;
     }
@@ -149,8 +149,9 @@ public class MenuTests : HostTest
 
         for (int i = 0; i < 4; i++)
         {
+            // The finger stays down for three frames; the touch moves on one page.
             Input.SetTouches(On(en[i]));
-            Engine.Frame();
+            Engine.Frame(3);
             Assert.False(en[i].enabled);
             if (i < 3)
                 Assert.True(en[i + 1].enabled);

@@ -42,9 +42,12 @@ namespace UnityEngine
 
     public enum KeyCode { Space }
 
+    public enum TouchPhase { Began, Stationary }
+
     public struct Touch
     {
         public Vector2 position { get; set; }
+        public TouchPhase phase { get; set; }
     }
 
     public static class Input
@@ -58,8 +61,9 @@ namespace UnityEngine
         public static int touchCount => touches.Length;
         public static Touch GetTouch(int index) => touches[index];
 
-        // The device's part, played by the host: an axis stays until changed; keys and touches
-        // last for the next frame only.
+        // The device's part, played by the host: an axis stays until changed; keys last for the
+        // next frame only; touches stay until the host sets others, Began in their first frame and
+        // Stationary after it.
         public static void SetAxis(string axisName, float value) => axes[axisName] = value;
         public static void PressKey(KeyCode key) => keysDown.Add(key);
         public static void SetTouches(params Vector2[] positions) => touches = positions.Select(p => new Touch { position = p }).ToArray();
@@ -67,12 +71,13 @@ namespace UnityEngine
         internal static void EndFrame()
         {
             keysDown.Clear();
-            touches = new Touch[0];
+            touches = touches.Select(t => new Touch { position = t.position, phase = TouchPhase.Stationary }).ToArray();
         }
 
         internal static void Reset()
         {
-            EndFrame();
+            keysDown.Clear();
+            touches = new Touch[0];
             axes.Clear();
         }
     }
