@@ -1,10 +1,11 @@
 /*
  * Turns a button into a rewarded-ad offer in the vehicle selection screen. The button is enabled
- * only while the ad placement is ready. A click unlocks a vehicle chosen by which selection slot
- * the camera currently shows. The unlock clears a lock flag on the seviyeSecimKameraDongusu
- * component of KONTROL and stores two state values in PlayerPrefs. It then calls duzenle and
- * kontrolet on that component and hides the button. HandleShowResult holds the same unlock for a
- * finished ad and only logs skipped or failed results.
+ * only while the ad placement is ready. A click shows the ad. When it finishes, HandleShowResult
+ * unlocks a vehicle chosen by which selection slot the camera currently shows. The unlock clears a
+ * lock flag on the seviyeSecimKameraDongusu component of KONTROL and stores two state values in
+ * PlayerPrefs. It then calls duzenle and kontrolet on that component and hides the button. Skipped
+ * or failed results are only logged. ShowAd holds the same unlock with no ad; the click does not
+ * run it.
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -27,7 +28,7 @@ public class reklamArac : MonoBehaviour {
 	{
 		m_Button = GetComponent<Button>();
 		// Registers the click handler once, and only if a button was found.
-		if (m_Button) m_Button.onClick.AddListener(ShowAd);
+		if (m_Button) m_Button.onClick.AddListener(() => Advertisement.Show(placementId, new ShowOptions { resultCallback = HandleShowResult }));
 	}
 	
 	void Update ()
@@ -38,9 +39,9 @@ public class reklamArac : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Runs on click. It restores normal time scale, then compares the camera's konumNesne
-	/// transform with each slot from konum2 to konum11 and unlocks the vehicle tied to the matching
-	/// slot.
+	/// The unlock with no ad; the click shows the ad instead. It restores normal time scale, then
+	/// compares the camera's konumNesne transform with each slot from konum2 to konum11 and unlocks
+	/// the vehicle tied to the matching slot.
 	/// </summary>
 	void ShowAd ()
 	{

@@ -1,10 +1,11 @@
 /*
  * Turns the attached Button into a time-extension control. Start finds the success menu and hooks
- * the click to ShowAd, and Update keeps the button clickable only while Advertisement.IsReady
- * reports the placement ready. On click, ShowAd stops and levels the ARAC vehicle, releases the
- * pedals and wheel brakes, adds 45 through zaman.zamanEkle and resumes play. HandleShowResult runs
- * the same sequence for ShowResult.Finished and only logs the other results. Every step looks
- * objects up by scene name, so those objects must exist and be active whenever it runs.
+ * the click to showing the ad, and Update keeps the button clickable only while
+ * Advertisement.IsReady reports the placement ready. For ShowResult.Finished, HandleShowResult
+ * stops and levels the ARAC vehicle, releases the pedals and wheel brakes, adds 45 through
+ * zaman.zamanEkle and resumes play; it only logs the other results. ShowAd runs the same sequence
+ * with no ad; the click does not run it. Every step looks objects up by scene name, so those
+ * objects must exist and be active whenever it runs.
  */
 using UnityEngine;
 using UnityEngine.Advertisements;
@@ -40,7 +41,7 @@ public class reklamZaman : MonoBehaviour
         m_Button = GetComponent<Button> ();
         // Start runs once per instance, so the listener is added only once.
         if (m_Button)
-            m_Button.onClick.AddListener (ShowAd);
+            m_Button.onClick.AddListener (() => Advertisement.Show (placementId, new ShowOptions { resultCallback = HandleShowResult }));
     }
 
     void Update()
@@ -52,8 +53,8 @@ public class reklamZaman : MonoBehaviour
     }
 
    /// <summary>
-   /// Click handler that applies the reward immediately, in the same order as the Finished case of
-   /// HandleShowResult.
+   /// Applies the reward with no ad, in the same order as the Finished case of HandleShowResult;
+   /// the click shows the ad instead.
    /// </summary>
    void ShowAd ()
     {

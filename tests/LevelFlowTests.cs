@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.Advertisements;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
@@ -341,8 +342,12 @@ public class LevelFlowTests : HostTest
 
         s.arac.transform.localEulerAngles = new Vector3(10f, 90f, 5f);
         s.arac.GetComponent<Rigidbody>().velocity = new Vector3(1f, 0f, 1f);
+        // The click shows the ad; the time comes when it finishes.
         button.onClick.Invoke();
         var timer = s.zamanCanvas.GetComponent<zaman>();
+        Assert.Equal(0f, timer.totalTime);
+        Assert.Equal(0f, Time.timeScale);
+        Advertisement.EndShow(ShowResult.Finished);
         Assert.Equal(45f, timer.totalTime);
         Assert.Equal(new[] { false, true, true }, On(s.menu, s.pause, s.pedallar));
         Assert.Equal(1f, Time.timeScale);

@@ -1,5 +1,6 @@
 using System.Linq;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
@@ -234,7 +235,13 @@ public class VehicleSelectionTests : HostTest
         button.interactable = false;
         Engine.Frame();
         Assert.True(button.interactable);
+        // The click shows the ad; only a finished one unlocks.
         button.onClick.Invoke();
+        Assert.True(carousel.minibus_kilit);
+        Advertisement.EndShow(ShowResult.Skipped);
+        Assert.True(carousel.minibus_kilit);
+        button.onClick.Invoke();
+        Advertisement.EndShow(ShowResult.Finished);
         Assert.False(carousel.minibus_kilit);
         Assert.Equal(3, PlayerPrefs.GetInt("hback_durum"));
         Assert.Equal(0, PlayerPrefs.GetInt("minibus_durum"));
@@ -252,6 +259,7 @@ public class VehicleSelectionTests : HostTest
         Build();
         Engine.Frame();
         carousel.reklam_izleac.GetComponent<Button>().onClick.Invoke();
+        Advertisement.EndShow(ShowResult.Finished);
         Assert.Equal(0, PlayerPrefs.GetInt("kasalikamyon_durum"));
         Assert.Equal(new[] { Active, Passive, Passive }, new[] { 1, 2, 3 }.Select(i => SpriteOf(Icon("kasalikamyon", i))));
     }

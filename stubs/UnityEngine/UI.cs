@@ -101,9 +101,28 @@ namespace UnityEngine.Advertisements
 {
     public enum ShowResult { Failed, Skipped, Finished }
 
-    // The ad service is not rebuilt: there is no network to wait for, so the ad is ready.
+    public class ShowOptions
+    {
+        public System.Action<ShowResult> resultCallback { get; set; }
+    }
+
+    // The ad service is not rebuilt: there is no network to wait for, so the ad is ready. No ad is
+    // played; Show keeps the options until the host ends the ad with EndShow.
     public static class Advertisement
     {
+        static ShowOptions showing;
+
         public static bool IsReady(string placementId) => true;
+        public static void Show(string placementId, ShowOptions options) => showing = options;
+
+        // The host's part: the ad being shown ends with this result, which goes to its callback.
+        public static void EndShow(ShowResult result)
+        {
+            ShowOptions options = showing;
+            showing = null;
+            options?.resultCallback?.Invoke(result);
+        }
+
+        internal static void Reset() => showing = null;
     }
 }
