@@ -39,7 +39,7 @@ public class zaman : MonoBehaviour {
 				}
 		
 		}
-		if(totalTime<= -1f)
+		if(totalTime<= 0f)
 		{
 			if(SceneManager.GetActiveScene().name=="hback" ||
 				SceneManager.GetActiveScene().name=="minibus" ||
