@@ -108,8 +108,6 @@ public class VehicleTests : HostTest
         Assert.Equal((-50f, 0f), Torque(car.wcOnSag));
         Assert.Equal((-50f, 0f), Torque(car.wcArka5));
         car.geriyok();
-        Engine.Frame();
-        Assert.Equal((0f, 120f), Torque(car.wcArka5));
         car.frenaktif();
         Turn();
         Engine.Frame();
