@@ -9,7 +9,7 @@ public class EffectTests : HostTest
     static string ShaderOf(Component c) => c.GetComponent<Renderer>().material.shader.name;
 
     [Fact]
-    public void E1_shader_blink_swaps_every_0_7_seconds_and_hides_the_highlight_after_10_seconds()
+    public void shader_blink_swaps_every_0_7_seconds_and_hides_the_highlight_after_10_seconds()
     {
         Load("level_2");
         var blink = new GameObject("plane_vurgu", typeof(Renderer)).AddComponent<yanson>();
@@ -24,7 +24,7 @@ public class EffectTests : HostTest
     }
 
     [Fact]
-    public void E1_shader_blink_keeps_the_highlight_in_level_1()
+    public void shader_blink_keeps_the_highlight_in_level_1()
     {
         Load("level_1");
         var blink = new GameObject("plane_vurgu", typeof(Renderer)).AddComponent<yanson>();
@@ -33,7 +33,7 @@ public class EffectTests : HostTest
     }
 
     [Fact]
-    public void E1_stage_text_blinks_its_colour_and_object_every_half_second()
+    public void stage_text_blinks_its_colour_and_object_every_half_second()
     {
         var blink = Add<yanson_asama>("asama");
         blink.yazi = new GameObject("yazi");
@@ -49,7 +49,7 @@ public class EffectTests : HostTest
     }
 
     [Fact]
-    public void E1_arrow_blinks_six_times_then_stops_and_not_at_all_once_touched()
+    public void arrow_blinks_six_times_then_stops_and_not_at_all_once_touched()
     {
         Sprite black = Sprite("siyah"), blue = Sprite("mavi"), start = Sprite("start");
         var arrow = new GameObject("sonraki", typeof(Image)).AddComponent<yanson_yeni>();
@@ -73,7 +73,7 @@ public class EffectTests : HostTest
     }
 
     [Fact]
-    public void E1_ad_icon_and_glowing_text_keep_swapping()
+    public void ad_icon_and_glowing_text_keep_swapping()
     {
         Sprite black = Sprite("siyah"), blue = Sprite("mavi");
         var icon = Add<yanson_yeni2>("reklam");
@@ -99,7 +99,7 @@ public class EffectTests : HostTest
     }
 
     [Fact]
-    public void E2_zoom_grows_to_1_2_and_stops()
+    public void zoom_grows_to_1_2_and_stops()
     {
         var zoom = Add<yaklastirma>("yakin");
         Engine.Frame(600);
@@ -109,7 +109,7 @@ public class EffectTests : HostTest
     }
 
     [Fact]
-    public void E2_selection_path_runs_its_three_legs_and_stops()
+    public void selection_path_runs_its_three_legs_and_stops()
     {
         var path = Add<levelsecimhareketler>("hareket");
         var places = new System.Collections.Generic.List<Vector3>();
@@ -125,7 +125,7 @@ public class EffectTests : HostTest
     }
 
     [Fact]
-    public void E2_vehicle_loops_through_its_three_places()
+    public void vehicle_loops_through_its_three_places()
     {
         var car = Add<konumHareketleri>("hback");
         car.hback = true;
@@ -142,7 +142,7 @@ public class EffectTests : HostTest
     }
 
     [Fact]
-    public void E2_butterfly_animation_runs_at_its_speed()
+    public void butterfly_animation_runs_at_its_speed()
     {
         var butterfly = new GameObject("kelebek", typeof(Animation)).AddComponent<kelebekhiz>();
         butterfly.hiz = 2.5f;
@@ -151,7 +151,7 @@ public class EffectTests : HostTest
     }
 
     [Fact]
-    public void E3_timer_test_draws_a_limit_of_10_to_17_and_restarts_past_it()
+    public void timer_test_draws_a_limit_of_10_to_17_and_restarts_past_it()
     {
         Add<suretest>("sure");
         string log = Log(() => Seconds(18f));

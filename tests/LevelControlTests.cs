@@ -24,7 +24,7 @@ public class LevelControlTests : HostTest
     static void Release(HbackScene s) => s.direksiyon.GetComponent<EventTrigger>().OnPointerUp(new PointerEventData());
 
     [Fact]
-    public void D1_vehicle_wiring_sets_wheel_count_and_type_and_hands_the_vehicle_to_the_controls()
+    public void vehicle_wiring_sets_wheel_count_and_type_and_hands_the_vehicle_to_the_controls()
     {
         var s = Level();
         var pedals = s.pedallar.GetComponent<pedalKontrolleri>();
@@ -41,7 +41,7 @@ public class LevelControlTests : HostTest
     }
 
     [Fact]
-    public void D1_a_copy_on_an_object_not_named_ARAC_switches_itself_off()
+    public void a_copy_on_an_object_not_named_ARAC_switches_itself_off()
     {
         var s = Build("hback", 1);
         var copy = Add<bilesenler>("ARAC_yedek");
@@ -56,7 +56,7 @@ public class LevelControlTests : HostTest
     }
 
     [Fact]
-    public void D2_pedals_are_lowered_at_start_and_reach_the_vehicle_controller()
+    public void pedals_are_lowered_at_start_and_reach_the_vehicle_controller()
     {
         var s = Level();
         Assert.Equal(new Vector3(1180f, 106f, 0f), s.gaz.transform.position);
@@ -79,7 +79,7 @@ public class LevelControlTests : HostTest
     static string Flags(bool g, bool f, bool r) => (g ? "g" : "-") + (f ? "f" : "-") + (r ? "r" : "-");
 
     [Fact]
-    public void D2_each_pedal_reaches_only_the_controller_of_the_wheel_count()
+    public void each_pedal_reaches_only_the_controller_of_the_wheel_count()
     {
         var pedals = Add<pedalKontrolleri>("0_pedallar");
         var car = new GameObject("ARAC", typeof(aracKontrol_4teker), typeof(aracKontrol_10teker), typeof(aracKontrol_18teker));
@@ -108,7 +108,7 @@ public class LevelControlTests : HostTest
     }
 
     [Fact]
-    public void D8_dragging_turns_the_wheel_moves_the_camera_anchor_and_letting_go_brings_it_back()
+    public void dragging_turns_the_wheel_moves_the_camera_anchor_and_letting_go_brings_it_back()
     {
         var s = Level();
         var wheel = Steer(s, 1);
@@ -137,7 +137,7 @@ public class LevelControlTests : HostTest
     }
 
     [Fact]
-    public void D8_wheel_stops_at_max_angle_both_ways_and_returns_from_the_left()
+    public void wheel_stops_at_max_angle_both_ways_and_returns_from_the_left()
     {
         var s = Level();
         s.direksiyonKontrol.GetComponent<SteeringWheel>().maxAngle = 100f;
@@ -156,7 +156,7 @@ public class LevelControlTests : HostTest
     }
 
     [Fact]
-    public void D8_camera_anchor_takes_the_reverse_and_left_places()
+    public void camera_anchor_takes_the_reverse_and_left_places()
     {
         var s = Level();
         var pedals = s.pedallar.GetComponent<pedalKontrolleri>();
@@ -179,7 +179,7 @@ public class LevelControlTests : HostTest
     }
 
     [Fact]
-    public void D9_chase_camera_eases_to_the_anchor_faces_the_target_and_switches_views()
+    public void chase_camera_eases_to_the_anchor_faces_the_target_and_switches_views()
     {
         var s = Level();
         var cam = s.kamera.GetComponent<DriftCamera_normal>();
@@ -212,7 +212,7 @@ public class LevelControlTests : HostTest
     }
 
     [Fact]
-    public void D10_countdown_beeps_down_to_GO_releases_the_camera_and_timer_then_hides()
+    public void countdown_beeps_down_to_GO_releases_the_camera_and_timer_then_hides()
     {
         var s = Level();
         var countdown = GameObject.Find("gerisayim").GetComponent<gerisayim>();
@@ -255,7 +255,7 @@ public class LevelControlTests : HostTest
     }
 
     [Fact]
-    public void D11_level_timer_counts_down_turns_red_takes_and_gives_time_and_fails_at_zero()
+    public void level_timer_counts_down_turns_red_takes_and_gives_time_and_fails_at_zero()
     {
         var s = Level();
         var timer = s.zamanCanvas.GetComponent<zaman>();
@@ -286,7 +286,7 @@ public class LevelControlTests : HostTest
     }
 
     [Fact]
-    public void D11_timer_shows_59_6_seconds_as_01_00_and_opens_the_fail_screen_only_once()
+    public void timer_shows_59_6_seconds_as_01_00_and_opens_the_fail_screen_only_once()
     {
         var s = Level();
         var timer = s.zamanCanvas.GetComponent<zaman>();

@@ -24,7 +24,7 @@ public class LevelFlowTests : HostTest
     static string Scene => SceneManager.GetActiveScene().name;
 
     [Fact]
-    public void D12_stage_set_up_gives_time_place_heading_obstacles_checkpoints_and_the_tutorial()
+    public void stage_set_up_gives_time_place_heading_obstacles_checkpoints_and_the_tutorial()
     {
         HbackScene s = Level("hback", 2);
         var k = s.kontrol.GetComponent<mainKontrol3>();
@@ -40,7 +40,7 @@ public class LevelFlowTests : HostTest
     }
 
     [Fact]
-    public void D12_trailer_scenes_place_turn_and_tag_the_trailer_by_stage()
+    public void trailer_scenes_place_turn_and_tag_the_trailer_by_stage()
     {
         HbackScene s = Play("kasalikamyon", 2);
         Engine.Frame();
@@ -93,7 +93,7 @@ public class LevelFlowTests : HostTest
     }
 
     [Fact]
-    public void D13_menus_close_the_tutorial_pause_resume_fail_succeed_and_leave()
+    public void menus_close_the_tutorial_pause_resume_fail_succeed_and_leave()
     {
         HbackScene s = Level();
         var k = s.kontrol.GetComponent<mainKontrol3>();
@@ -141,7 +141,7 @@ public class LevelFlowTests : HostTest
     }
 
     [Fact]
-    public void D13_restart_reloads_at_the_stage_read_from_the_obstacles()
+    public void restart_reloads_at_the_stage_read_from_the_obstacles()
     {
         Load("anamenu");
         for (int stage = 0; stage <= 3; stage++)
@@ -160,7 +160,7 @@ public class LevelFlowTests : HostTest
     }
 
     [Fact]
-    public void D13_next_replays_the_scene_at_the_stage_after_the_one_parked_while_progress_is_1_or_2()
+    public void next_replays_the_scene_at_the_stage_after_the_one_parked_while_progress_is_1_or_2()
     {
         HbackScene s = Level();
         var k = s.kontrol.GetComponent<mainKontrol3>();
@@ -187,7 +187,7 @@ public class LevelFlowTests : HostTest
     }
 
     [Fact]
-    public void D13_next_after_the_last_stage_leaves_for_the_menu_at_the_next_vehicle()
+    public void next_after_the_last_stage_leaves_for_the_menu_at_the_next_vehicle()
     {
         string[] vehicles = { "hback", "minibus", "minikamyon", "pickup", "sedan", "klasik", "midibus", "kamyon", "tir", "kasalitir", "kasalikamyon" };
         for (int i = 0; i < vehicles.Length; i++)
@@ -204,7 +204,7 @@ public class LevelFlowTests : HostTest
     }
 
     [Fact]
-    public void D14_parking_saves_progress_plays_success_and_opens_the_success_screen()
+    public void parking_saves_progress_plays_success_and_opens_the_success_screen()
     {
         HbackScene s = Level();
         var k = s.kontrol.GetComponent<mainKontrol3>();
@@ -237,7 +237,7 @@ public class LevelFlowTests : HostTest
     }
 
     [Fact]
-    public void D14_replaying_an_earlier_stage_never_lowers_saved_progress()
+    public void replaying_an_earlier_stage_never_lowers_saved_progress()
     {
         PlayerPrefs.SetInt("hback_durum", 3);
         HbackScene s = Level();
@@ -249,7 +249,7 @@ public class LevelFlowTests : HostTest
     }
 
     [Fact]
-    public void D15_a_hit_by_the_vehicle_sparks_costs_15_seconds_and_plays_the_bad_sound()
+    public void a_hit_by_the_vehicle_sparks_costs_15_seconds_and_plays_the_bad_sound()
     {
         HbackScene s = Play("pickup", 1);
         var wall = Add<carpismalar>("duvar").gameObject;
@@ -269,7 +269,7 @@ public class LevelFlowTests : HostTest
     }
 
     [Fact]
-    public void D15_tags_pause_for_2_seconds_the_controller_copy_costs_nothing_and_the_menu_switches_it_off()
+    public void tags_pause_for_2_seconds_the_controller_copy_costs_nothing_and_the_menu_switches_it_off()
     {
         HbackScene s = Play("pickup", 1);
         var wall = Add<carpismalar>("duvar").gameObject;
@@ -302,7 +302,7 @@ public class LevelFlowTests : HostTest
     }
 
     [Fact]
-    public void D16_warning_plays_for_a_vehicle_hit_after_2_6_seconds_while_the_collision_script_is_off()
+    public void warning_plays_for_a_vehicle_hit_after_2_6_seconds_while_the_collision_script_is_off()
     {
         HbackScene s = Play("pickup", 1);
         var cone = Add<uyarises>("koni");
@@ -324,7 +324,7 @@ public class LevelFlowTests : HostTest
     }
 
     [Fact]
-    public void D17_ad_button_gives_45_seconds_and_resumes_play_after_time_ran_out()
+    public void ad_button_gives_45_seconds_and_resumes_play_after_time_ran_out()
     {
         HbackScene s = Level();
         var k = s.kontrol.GetComponent<mainKontrol3>();

@@ -6,7 +6,7 @@ using Xunit;
 public class MenuTests : HostTest
 {
     [Fact]
-    public void M1_splash_loads_the_main_menu_one_second_after_start()
+    public void splash_loads_the_main_menu_one_second_after_start()
     {
         Load("acilis");
         Add<acilis>("acilis");
@@ -17,7 +17,7 @@ public class MenuTests : HostTest
     }
 
     [Fact]
-    public void M2_main_menu_buttons_start_the_level_selection_or_the_truck_selection()
+    public void main_menu_buttons_start_the_level_selection_or_the_truck_selection()
     {
         Load("anamenu");
         var menu = Add<baslat>("baslat");
@@ -35,7 +35,7 @@ public class MenuTests : HostTest
     }
 
     [Fact]
-    public void M3_leave_for_the_main_menu_or_replay_the_scene()
+    public void leave_for_the_main_menu_or_replay_the_scene()
     {
         int hbackLoads = 0;
         SceneManager.sceneLoaded += (scene, mode) => { if (scene.name == "hback") hbackLoads++; };
@@ -55,7 +55,7 @@ public class MenuTests : HostTest
     }
 
     [Fact]
-    public void M4_reload_button_loads_the_form()
+    public void reload_button_loads_the_form()
     {
         Load("Form");
         Add<yenilesayfayi>("yenile").yenilebakam();
@@ -64,7 +64,7 @@ public class MenuTests : HostTest
     }
 
     [Fact]
-    public void M5_terms_hide_at_start_and_swap_with_the_form()
+    public void terms_hide_at_start_and_swap_with_the_form()
     {
         Load("Form");
         var form = Add<kontrolForm>("kontrol");
@@ -83,7 +83,7 @@ public class MenuTests : HostTest
     }
 
     [Fact]
-    public void M6_share_opens_the_feed_dialog_with_app_id_and_link()
+    public void share_opens_the_feed_dialog_with_app_id_and_link()
     {
         Add<paylas>("paylas").shareScoreOnFacebook();
         Assert.StartsWith("https://www.facebook.com/dialog/feed?", Application.openedURL);
@@ -91,7 +91,7 @@ public class MenuTests : HostTest
     }
 
     [Fact]
-    public void M7_notice_is_saved_as_seen_and_stays_hidden_on_a_later_start()
+    public void notice_is_saved_as_seen_and_stays_hidden_on_a_later_start()
     {
         Load("anamenu");
         var notice = Add<butonuyoket>("uyari");
@@ -109,7 +109,7 @@ public class MenuTests : HostTest
     }
 
     [Fact]
-    public void M8_language_test_logs_the_system_language()
+    public void language_test_logs_the_system_language()
     {
         CultureInfo culture = CultureInfo.CurrentUICulture;
         CultureInfo.CurrentUICulture = new CultureInfo("tr-TR");
@@ -136,7 +136,7 @@ public class MenuTests : HostTest
     static Vector2 On(GUITexture page) => new Vector2(page.transform.position.x * Screen.width, page.transform.position.y * Screen.height);
 
     [Fact]
-    public void M9_instructions_show_the_chosen_language_and_a_touch_moves_through_its_pages()
+    public void instructions_show_the_chosen_language_and_a_touch_moves_through_its_pages()
     {
         PlayerPrefs.SetInt("dilsecimi", 1);
         GUITexture[] en = Pages("en"), tr = Pages("tr");
@@ -160,7 +160,7 @@ public class MenuTests : HostTest
     }
 
     [Fact]
-    public void M9_turkish_shows_its_first_page_and_a_touch_off_the_page_changes_nothing()
+    public void turkish_shows_its_first_page_and_a_touch_off_the_page_changes_nothing()
     {
         PlayerPrefs.SetInt("dilsecimi", 2);
         GUITexture[] en = Pages("en"), tr = Pages("tr");

@@ -85,7 +85,7 @@ public class VehicleSelectionTests : HostTest
     }
 
     [Fact]
-    public void V1_carousel_pages_through_the_slots_from_saved_progress()
+    public void carousel_pages_through_the_slots_from_saved_progress()
     {
         PlayerPrefs.SetInt("hback_durum", 3);
         Build();
@@ -111,7 +111,7 @@ public class VehicleSelectionTests : HostTest
     }
 
     [Fact]
-    public void V1_saved_slot_starts_the_carousel_paging_stops_at_1_and_11_and_the_ad_needs_an_open_predecessor()
+    public void saved_slot_starts_the_carousel_paging_stops_at_1_and_11_and_the_ad_needs_an_open_predecessor()
     {
         PlayerPrefs.SetInt("nereyeGitsin", 5);
         PlayerPrefs.SetInt("minikamyon_durum", 3);
@@ -129,7 +129,7 @@ public class VehicleSelectionTests : HostTest
     }
 
     [Fact]
-    public void V2_stage_icons_show_each_vehicles_saved_progress()
+    public void stage_icons_show_each_vehicles_saved_progress()
     {
         PlayerPrefs.SetInt("hback_durum", 3);
         PlayerPrefs.SetInt("minibus_durum", 1);
@@ -144,7 +144,7 @@ public class VehicleSelectionTests : HostTest
     }
 
     [Fact]
-    public void V3_back_from_a_level_selects_that_vehicles_slot()
+    public void back_from_a_level_selects_that_vehicles_slot()
     {
         PlayerPrefs.SetString("nereden", "tirdan");
         Build();
@@ -155,7 +155,7 @@ public class VehicleSelectionTests : HostTest
     }
 
     [Fact]
-    public void V4_stage_list_shows_only_the_vehicle_on_screen_and_goes_back()
+    public void stage_list_shows_only_the_vehicle_on_screen_and_goes_back()
     {
         PlayerPrefs.SetInt("hback_durum", 3);
         Build();
@@ -175,7 +175,7 @@ public class VehicleSelectionTests : HostTest
     }
 
     [Fact]
-    public void V4_stage_list_stays_shut_for_a_locked_vehicle()
+    public void stage_list_stays_shut_for_a_locked_vehicle()
     {
         Build();
         carousel.sonraki();
@@ -193,7 +193,7 @@ public class VehicleSelectionTests : HostTest
     }
 
     [Fact]
-    public void V5_stage_button_shows_loading_and_opens_that_stage()
+    public void stage_button_shows_loading_and_opens_that_stage()
     {
         PlayerPrefs.SetInt("sedan_durum", 1);
         Load("anamenu");
@@ -208,7 +208,7 @@ public class VehicleSelectionTests : HostTest
     }
 
     [Fact]
-    public void V5_stage_button_does_nothing_while_passive_or_short_of_progress()
+    public void stage_button_does_nothing_while_passive_or_short_of_progress()
     {
         PlayerPrefs.SetInt("sedan_durum", 1);
         Load("anamenu");
@@ -226,7 +226,7 @@ public class VehicleSelectionTests : HostTest
     }
 
     [Fact]
-    public void V6_ad_button_unlocks_the_vehicle_on_screen()
+    public void ad_button_unlocks_the_vehicle_on_screen()
     {
         Build();
         carousel.sonraki();
@@ -251,7 +251,7 @@ public class VehicleSelectionTests : HostTest
     }
 
     [Fact]
-    public void V6_ad_unlock_of_the_last_truck_leaves_its_stages_to_play()
+    public void ad_unlock_of_the_last_truck_leaves_its_stages_to_play()
     {
         foreach (string vehicle in Vehicles.Take(10))
             PlayerPrefs.SetInt(vehicle + "_durum", 3);
@@ -265,7 +265,7 @@ public class VehicleSelectionTests : HostTest
     }
 
     [Fact]
-    public void V7_selection_camera_eases_to_the_slot_and_turns_to_its_vehicle()
+    public void selection_camera_eases_to_the_slot_and_turns_to_its_vehicle()
     {
         Build();
         Seconds(5f);
@@ -280,7 +280,7 @@ public class VehicleSelectionTests : HostTest
     }
 
     [Fact]
-    public void V8_progress_markers_paint_the_stages_reached_green_and_the_next_grey()
+    public void progress_markers_paint_the_stages_reached_green_and_the_next_grey()
     {
         PlayerPrefs.SetInt("neredekaldi", 3);
         var markers = Add<hatirla>("hatirla");

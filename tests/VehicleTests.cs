@@ -56,7 +56,7 @@ public class VehicleTests : HostTest
     static (float, float) Torque(WheelCollider w) => (w.motorTorque, w.brakeTorque);
 
     [Fact]
-    public void D3_four_wheel_drive_pedals_set_torques_and_steering_follows_the_wheel_or_the_editor_axis()
+    public void four_wheel_drive_pedals_set_torques_and_steering_follows_the_wheel_or_the_editor_axis()
     {
         Scene();
         var car = Car<aracKontrol_4teker>();
@@ -89,7 +89,7 @@ public class VehicleTests : HostTest
     }
 
     [Fact]
-    public void D4_ten_wheel_pedals_set_torques_on_all_ten_wheels_and_steering_follows_the_wheel_or_the_editor_axis()
+    public void ten_wheel_pedals_set_torques_on_all_ten_wheels_and_steering_follows_the_wheel_or_the_editor_axis()
     {
         Scene();
         var car = Car<aracKontrol_10teker>();
@@ -122,7 +122,7 @@ public class VehicleTests : HostTest
     }
 
     [Fact]
-    public void D4_ten_wheel_steering_drops_from_45_to_13_degrees_at_speed_but_not_in_the_editor()
+    public void ten_wheel_steering_drops_from_45_to_13_degrees_at_speed_but_not_in_the_editor()
     {
         Scene();
         var car = Car<aracKontrol_10teker>();
@@ -145,7 +145,7 @@ public class VehicleTests : HostTest
     }
 
     [Fact]
-    public void D5_eighteen_wheel_pedals_set_cab_and_trailer_torques_and_steering_follows_the_wheel_or_the_editor_axis()
+    public void eighteen_wheel_pedals_set_cab_and_trailer_torques_and_steering_follows_the_wheel_or_the_editor_axis()
     {
         Scene();
         var car = Car<aracKontrol_18teker>();
@@ -226,7 +226,7 @@ public class VehicleTests : HostTest
     }
 
     [Fact]
-    public void D6_front_drive_control_drives_the_front_wheels_from_its_buttons_and_steers_on_any_platform()
+    public void front_drive_control_drives_the_front_wheels_from_its_buttons_and_steers_on_any_platform()
     {
         Scene();
         var car = Car<MGZSControl>();
@@ -253,7 +253,7 @@ public class VehicleTests : HostTest
     }
 
     [Fact]
-    public void D7_creep_drives_the_wheels_only_below_half_a_metre_a_second_forward()
+    public void creep_drives_the_wheels_only_below_half_a_metre_a_second_forward()
     {
         var car = Car<aracOtomatik>();
         car.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
@@ -268,7 +268,7 @@ public class VehicleTests : HostTest
     }
 
     [Fact]
-    public void D18_exhaust_of_a_ten_wheeler_gets_darker_faster_and_denser_with_gas_or_reverse()
+    public void exhaust_of_a_ten_wheeler_gets_darker_faster_and_denser_with_gas_or_reverse()
     {
         Scene();
         var truck = Car<aracKontrol_10teker>();
@@ -293,7 +293,7 @@ public class VehicleTests : HostTest
     }
 
     [Fact]
-    public void D18_exhaust_of_an_eighteen_wheeler_is_capped_at_500_idle_and_2000_with_gas_or_reverse()
+    public void exhaust_of_an_eighteen_wheeler_is_capped_at_500_idle_and_2000_with_gas_or_reverse()
     {
         Scene();
         var truck = Car<aracKontrol_18teker>();
@@ -311,7 +311,7 @@ public class VehicleTests : HostTest
     }
 
     [Fact]
-    public void D19_engine_sound_follows_speed_with_a_higher_pitch_base_for_cars_than_trucks()
+    public void engine_sound_follows_speed_with_a_higher_pitch_base_for_cars_than_trucks()
     {
         AudioSource Sound<T>(string scene) where T : MonoBehaviour
         {
@@ -337,7 +337,7 @@ public class VehicleTests : HostTest
     }
 
     [Fact]
-    public void D20_anti_roll_bar_pushes_grounded_wheels_oppositely_by_their_travel_skips_a_wheel_in_the_air_and_acts_only_in_physics_steps()
+    public void anti_roll_bar_pushes_grounded_wheels_oppositely_by_their_travel_skips_a_wheel_in_the_air_and_acts_only_in_physics_steps()
     {
         var bar = new GameObject("ARAC", typeof(Rigidbody)).AddComponent<AntiRollBar>();
         WheelCollider Wheel(float x, float y)
@@ -371,7 +371,7 @@ public class VehicleTests : HostTest
     }
 
     [Fact]
-    public void D21_centre_of_mass_is_set_for_a_tir_and_its_trailer_and_kept_for_other_vehicles()
+    public void centre_of_mass_is_set_for_a_tir_and_its_trailer_and_kept_for_other_vehicles()
     {
         Rigidbody Body(string name, bilesenler.AracTuru type)
         {
