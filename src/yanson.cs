@@ -11,11 +11,11 @@ public class yanson : MonoBehaviour {
 		sayi = 0;
 		shader1 = Shader.Find("Unlit/Transparent");          
 		shader2 = Shader.Find("Transparent/Diffuse");
-		StartCoroutine(GreenYellowRed());
+		StartCoroutine(yakipson());
 		GetComponent<Renderer>().material.shader = shader1;
     }
 	
-	IEnumerator GreenYellowRed ()
+	IEnumerator yakipson ()
 	{
 		while (true)
 		{

@@ -16,10 +16,10 @@ public class yanson_yeni : MonoBehaviour {
 	{
 		rasgele=0.4f;
 
-		StartCoroutine(GreenYellowRed()) ;
+		StartCoroutine(yakipson()) ;
 	}
 
-	IEnumerator GreenYellowRed ()
+	IEnumerator yakipson ()
 	{
 	if(dokundumu==false)		
 		{	

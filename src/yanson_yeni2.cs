@@ -14,9 +14,9 @@ public class yanson_yeni2 : MonoBehaviour {
 	void Start () 
 	{
 		rasgele=0.35f;
-		StartCoroutine(GreenYellowRed()) ;
+		StartCoroutine(yakipson()) ;
 	}
-	IEnumerator GreenYellowRed ()
+	IEnumerator yakipson ()
 	{
 		while (true)
 		{

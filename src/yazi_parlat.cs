@@ -14,9 +14,9 @@ public class yazi_parlat : MonoBehaviour {
 	{
 		rasgele=0.25f;
 		sayi=0;
-		StartCoroutine(GreenYellowRed()) ;
+		StartCoroutine(yakipson()) ;
 	}
-	IEnumerator GreenYellowRed ()
+	IEnumerator yakipson ()
 	{
 		while (true)
 		{
