@@ -83,14 +83,12 @@ public class gerisayim : MonoBehaviour
     public void UpdateLevelTimer(float totalSeconds)
     {
         int modSeconds;
-        string x;  
 
        
         
         // Rounding can yield 60: 59.6 % 60 rounds to 60, which the check below shows as 0, while
         // 125.4 gives 5.4, shown as 5.
         modSeconds = Mathf.RoundToInt(totalSeconds % 60);
-          x = modSeconds.ToString();
 
         if (modSeconds ==60) {
             modSeconds = 0;

@@ -18,8 +18,6 @@ public class pedalKontrolleri : MonoBehaviour {
 	/// and z. The objects must exist in the scene, or Find returns null and the access throws.
 	/// </summary>
 	void Start () {
-		float ekle = 386f;
-
 		//aşağı doğru pedallar için patched:
 		GameObject.Find("Gaz").GetComponent<RectTransform>().position = new Vector3(GameObject.Find("Gaz").GetComponent<RectTransform>().position.x, GameObject.Find("Gaz").GetComponent<RectTransform>().position.y - 44f , GameObject.Find("Gaz").GetComponent<RectTransform>().position.z);
 		GameObject.Find("Fren").GetComponent<RectTransform>().position = new Vector3(GameObject.Find("Fren").GetComponent<RectTransform>().position.x, GameObject.Find("Fren").GetComponent<RectTransform>().position.y - 44f, GameObject.Find("Fren").GetComponent<RectTransform>().position.z);
